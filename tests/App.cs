@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -14,6 +15,7 @@ namespace Tests
     sealed class App : IDisposable
     {
         static readonly AutoResetEvent Start = new AutoResetEvent(false);
+        readonly FormMain Form;
 
         static App()
         {
@@ -35,8 +37,6 @@ namespace Tests
             Form = WaitFor(() => Application.OpenForms.OfType<FormMain>().FirstOrDefault());
             Ui(() => { });
         }
-
-        public FormMain Form { get; private set; }
 
         public T Get<T>(string field)
         {
@@ -85,8 +85,10 @@ namespace Tests
             return title;
         }
 
+        /// <summary>Closes the window once its download has ended, so that no report reaches a closed window.</summary>
         public void Dispose()
         {
+            WaitFor(() => Get<BackgroundWorker>("backgroundWorker").IsBusy ? null : "idle");
             Ui(Form.Close);
             WaitFor(() => Application.OpenForms.OfType<FormMain>().Any() ? null : "closed");
         }
