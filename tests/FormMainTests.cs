@@ -63,8 +63,12 @@ namespace Tests
         [Fact]
         public void PasteReplacesTheAddressWithTheClipboard()
         {
-            app.Ui(() => Clipboard.SetText("https://youtu.be/clipwithall"));
-            app.Ui(() => app.Get<Button>("buttonPaste").PerformClick());
+            app.Ui(() =>
+            {
+                Clipboard.SetText("https://youtu.be/clipwithall");
+                app.Get<TextBox>("textBoxURL").Text = "old, with the caret at its start";
+                app.Get<Button>("buttonPaste").PerformClick();
+            });
             Assert.Equal("https://youtu.be/clipwithall", Text("textBoxURL"));
         }
 
@@ -119,7 +123,7 @@ namespace Tests
             byte[] served = File.ReadAllBytes(Path.Combine(site.Videos, "clipwithall", media));
             Assert.Equal(served, File.ReadAllBytes(Path.Combine(folder, "Clip AB" + extension)));
         }
-    
+
         [Theory]
         [InlineData("https://example.com/watch?v=clipwithall", "radioButtonMP3")]
         [InlineData("https://www.youtube.com/watch?v=onlyflash01", "radioButtonWebM")]
