@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 
 namespace Tests
 {
@@ -15,9 +14,9 @@ namespace Tests
     /// </summary>
     public sealed class Site : IDisposable
     {
-        public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+        static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
         // Audio tags start with 0x2F, MP3 (2) in the high 4 bits; the video tag with 0x12.
-        public static readonly byte[] Flv = Encoding.GetEncoding(28591).GetBytes(
+        static readonly byte[] Flv = Encoding.GetEncoding(28591).GetBytes(
             "FLV\x01\x05\0\0\0\x09\0\0\0\0" + Tag((char)8, (char)0x2F + "ab") + Tag((char)9, (char)0x12 + "video") + Tag((char)8, (char)0x2F + "cd"));
         public readonly string Videos = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         readonly Process server;
