@@ -11,6 +11,8 @@ namespace Music_Tube_Downloader
     {
         string ContentName = "";
         string DownloadType = "MP3";
+        string URL = "";
+        string Folder = "";
         bool Error;
         long ProgressPercent;
 
@@ -50,7 +52,7 @@ namespace Music_Tube_Downloader
             // Set before Execute so that progress messages show the title.
             ContentName = video.Title;
 
-            var audioDownloader = new AudioDownloader(video, Path.Combine(textBoxFolder.Text, RemoveIllegalPathCharacters(video.Title) + video.AudioExtension));
+            var audioDownloader = new AudioDownloader(video, Path.Combine(Folder, RemoveIllegalPathCharacters(video.Title) + video.AudioExtension));
             // The library reports a double percentage, which is rounded for the worker: 49.6
             // becomes 50.
             audioDownloader.DownloadProgressChanged += (sender, args) => backgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(args.ProgressPercentage, 0)));
@@ -71,7 +73,7 @@ namespace Music_Tube_Downloader
 
                 ContentName = video.Title;
 
-                var videoDownloader = new VideoDownloader(video, Path.Combine(textBoxFolder.Text, RemoveIllegalPathCharacters(video.Title) + video.VideoExtension));
+                var videoDownloader = new VideoDownloader(video, Path.Combine(Folder, RemoveIllegalPathCharacters(video.Title) + video.VideoExtension));
                 videoDownloader.DownloadProgressChanged += (sender, args) => backgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(args.ProgressPercentage, 0)));
                 videoDownloader.Execute();
             }
@@ -86,7 +88,7 @@ namespace Music_Tube_Downloader
 
                 ContentName = video.Title;
 
-                var videoDownloader = new VideoDownloader(video, Path.Combine(textBoxFolder.Text, RemoveIllegalPathCharacters(video.Title) + video.VideoExtension));
+                var videoDownloader = new VideoDownloader(video, Path.Combine(Folder, RemoveIllegalPathCharacters(video.Title) + video.VideoExtension));
                 videoDownloader.DownloadProgressChanged += (sender, args) => backgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(args.ProgressPercentage, 0)));
                 videoDownloader.Execute();
             }
@@ -101,7 +103,7 @@ namespace Music_Tube_Downloader
 
                 ContentName = video.Title;
 
-                var videoDownloader = new VideoDownloader(video, Path.Combine(textBoxFolder.Text, RemoveIllegalPathCharacters(video.Title) + video.VideoExtension));
+                var videoDownloader = new VideoDownloader(video, Path.Combine(Folder, RemoveIllegalPathCharacters(video.Title) + video.VideoExtension));
                 videoDownloader.DownloadProgressChanged += (sender, args) => backgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(args.ProgressPercentage, 0)));
                 videoDownloader.Execute();
             }
@@ -116,7 +118,7 @@ namespace Music_Tube_Downloader
 
                 ContentName = video.Title;
 
-                var videoDownloader = new VideoDownloader(video, Path.Combine(textBoxFolder.Text, RemoveIllegalPathCharacters(video.Title) + video.VideoExtension));
+                var videoDownloader = new VideoDownloader(video, Path.Combine(Folder, RemoveIllegalPathCharacters(video.Title) + video.VideoExtension));
                 videoDownloader.DownloadProgressChanged += (sender, args) => backgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(args.ProgressPercentage, 0)));
                 videoDownloader.Execute();
             }
@@ -133,9 +135,10 @@ namespace Music_Tube_Downloader
 
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // The success text is shown only if the last reported progress reached 100. After a
-            // failure the value stays lower and the status text is left as it was.
-            if (ProgressPercent == 100)
+            // The success text is shown only if the last reported progress reached 100 and DoWork
+            // did not end in its catch, which marks the work cancelled. After a failure the status
+            // text is left as it was.
+            if (ProgressPercent == 100 && !e.Cancelled)
             {
                 labelProgress.Text = ContentName + " - Downloaded successfully!";
 
@@ -179,12 +182,12 @@ namespace Music_Tube_Downloader
                 {
                     // The true argument asks the library to decrypt signatures while it resolves
                     // the stream list.
-                    var videoInfos = DownloadUrlResolver.GetDownloadUrls(textBoxURL.Text, true);
+                    var videoInfos = DownloadUrlResolver.GetDownloadUrls(URL, true);
                     DownloadAudio(videoInfos);
                 }
                 else
                 {
-                    var videoInfos = DownloadUrlResolver.GetDownloadUrls(textBoxURL.Text, true);
+                    var videoInfos = DownloadUrlResolver.GetDownloadUrls(URL, true);
                     DownloadVideo(videoInfos);
                 }
 
@@ -194,6 +197,7 @@ namespace Music_Tube_Downloader
                 // Any failure, including no stream of the chosen type, ends up here. The message
                 // box is raised from the worker thread.
                 backgroundWorker.CancelAsync();
+                e.Cancel = true;
                 Error = true;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -287,6 +291,10 @@ namespace Music_Tube_Downloader
                     {
                         DownloadType = "WebM";
                     }
+
+                    // DoWork runs on a pool thread, so it reads these copies and not the text boxes.
+                    URL = textBoxURL.Text;
+                    Folder = textBoxFolder.Text;
 
                     // This throws InvalidOperationException if a download is still running. The
                     // catch below then sets Error, and the status line is not touched.

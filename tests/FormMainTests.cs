@@ -135,6 +135,15 @@ namespace Tests
         }
 
         [Fact]
+        public void AFailureAfterTheLastPercentIsNotShownAsSuccess()
+        {
+            Download("https://www.youtube.com/watch?v=onlyflash01", "radioButtonMP3");
+            Assert.Equal("Error", app.CloseBox());
+            App.WaitFor(() => app.Get<System.ComponentModel.BackgroundWorker>("backgroundWorker").IsBusy ? null : "idle");
+            Assert.Equal("Downloading Only Flash" + Environment.NewLine + "100 % Complete", Text("labelProgress"));
+        }
+
+        [Fact]
         public void AClickWhileADownloadRunsEndsInTheErrorBox()
         {
             Download("https://youtu.be/clipwithall", "radioButtonMP3", 2);
