@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -83,9 +84,11 @@ namespace Tests
             app.ClickLater("buttonSelectFolder");
             if (choose)
             {
-                // Mono's dialog finds the given folder in its tree after it opens; the OK comes once it shows it.
+                // Mono's dialog finds the given folder in its tree after it opens, passing the Desktop; the OK comes once it
+                // shows the folder and has taken its path.
                 App.WaitFor(() => Application.OpenForms.Cast<Form>().SelectMany(form => form.Controls.OfType<TreeView>())
-                    .Select(tree => tree.SelectedNode).FirstOrDefault(node => node != null && node.Text == Path.GetFileName(chosen)));
+                    .Select(tree => tree.SelectedNode).FirstOrDefault(node => node != null && node.Text == Path.GetFileName(chosen)
+                        && app.Get<FolderBrowserDialog>("folderBrowserDialog").SelectedPath == chosen));
             }
 
             app.CloseBox(choose);
@@ -137,8 +140,19 @@ namespace Tests
         [Fact]
         public void AFailureAfterTheLastPercentIsNotShownAsSuccess()
         {
+            // The window waits while the worker's box is open, since two threads drawing at once can crash Mono.
+            var closed = new ManualResetEvent(false);
             Download("https://www.youtube.com/watch?v=onlyflash01", "radioButtonMP3");
-            Assert.Equal("Error", app.CloseBox());
+            app.UiLater(() => closed.WaitOne());
+            try
+            {
+                Assert.Equal("Error", app.CloseBox());
+            }
+            finally
+            {
+                closed.Set();
+            }
+
             App.WaitFor(() => app.Get<System.ComponentModel.BackgroundWorker>("backgroundWorker").IsBusy ? null : "idle");
             Assert.Equal("Downloading Only Flash" + Environment.NewLine + "100 % Complete", Text("labelProgress"));
         }
