@@ -85,10 +85,16 @@ namespace Tests
             return title;
         }
 
+        /// <summary>Waits until the download has ended and its completion has run.</summary>
+        public void WaitForIdle()
+        {
+            WaitFor(() => Get<BackgroundWorker>("backgroundWorker").IsBusy ? null : "idle");
+        }
+
         /// <summary>Closes the window once its download has ended, so that no report reaches a closed window.</summary>
         public void Dispose()
         {
-            WaitFor(() => Get<BackgroundWorker>("backgroundWorker").IsBusy ? null : "idle");
+            WaitForIdle();
             Ui(Form.Close);
             WaitFor(() => Application.OpenForms.OfType<FormMain>().Any() ? null : "closed");
         }

@@ -153,7 +153,7 @@ namespace Tests
                 closed.Set();
             }
 
-            App.WaitFor(() => app.Get<System.ComponentModel.BackgroundWorker>("backgroundWorker").IsBusy ? null : "idle");
+            app.WaitForIdle();
             Assert.Equal("Downloading Only Flash" + Environment.NewLine + "100 % Complete", Text("labelProgress"));
         }
 
