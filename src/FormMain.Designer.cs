@@ -37,13 +37,13 @@ namespace Music_Tube_Downloader
             this.linkLabelAbout = new System.Windows.Forms.LinkLabel();
             this.pictureBoxURL = new System.Windows.Forms.PictureBox();
             this.pictureBoxFormat = new System.Windows.Forms.PictureBox();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBoxFolder = new System.Windows.Forms.PictureBox();
             this.groupBoxURL.SuspendLayout();
             this.groupBoxFolder.SuspendLayout();
             this.groupBoxFormat.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxURL)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxFormat)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxFolder)).BeginInit();
             this.SuspendLayout();
             // 
             // backgroundWorker
@@ -216,7 +216,7 @@ namespace Music_Tube_Downloader
             // 
             // groupBoxFolder
             // 
-            this.groupBoxFolder.Controls.Add(this.pictureBox1);
+            this.groupBoxFolder.Controls.Add(this.pictureBoxFolder);
             this.groupBoxFolder.Controls.Add(this.textBoxFolder);
             this.groupBoxFolder.Controls.Add(this.buttonSelectFolder);
             this.groupBoxFolder.Controls.Add(this.buttonOpenFolder);
@@ -282,15 +282,15 @@ namespace Music_Tube_Downloader
             this.pictureBoxFormat.TabIndex = 4;
             this.pictureBoxFormat.TabStop = false;
             // 
-            // pictureBox1
+            // pictureBoxFolder
             // 
-            this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
-            this.pictureBox1.Location = new System.Drawing.Point(6, 16);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(32, 32);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox1.TabIndex = 11;
-            this.pictureBox1.TabStop = false;
+            this.pictureBoxFolder.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxFolder.Image")));
+            this.pictureBoxFolder.Location = new System.Drawing.Point(6, 16);
+            this.pictureBoxFolder.Name = "pictureBoxFolder";
+            this.pictureBoxFolder.Size = new System.Drawing.Size(32, 32);
+            this.pictureBoxFolder.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBoxFolder.TabIndex = 11;
+            this.pictureBoxFolder.TabStop = false;
             // 
             // FormMain
             // 
@@ -320,7 +320,7 @@ namespace Music_Tube_Downloader
             this.groupBoxFormat.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxURL)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxFormat)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxFolder)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -346,6 +346,6 @@ namespace Music_Tube_Downloader
         private System.Windows.Forms.LinkLabel linkLabelAbout;
         private System.Windows.Forms.PictureBox pictureBoxURL;
         private System.Windows.Forms.PictureBox pictureBoxFormat;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBoxFolder;
     }
 }
